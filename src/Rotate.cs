@@ -1,0 +1,24 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+using UnityScript.Lang;
+[Serializable]
+public class Rotate : MonoBehaviour
+{
+    public int RotateSpeed;
+    public Vector3 RotateAxis;
+    public Rotate()
+    {
+        RotateAxis = Vector3.up;
+    }
+    public virtual void Update()
+    {
+        // RotateSpeed is in degrees per second; a speed of 90 at 0.02 s per frame turns 1.8
+        // degrees.
+        var speed = RotateSpeed * Time.deltaTime;
+        transform.RotateAround(RotateAxis, speed);
+    }
+    public virtual void Main()
+    {
+    }
+}
