@@ -1,4 +1,4 @@
-// The start: builds the "Game" scene, then runs a frame per input line.
+// The start: builds the "Game" scene and runs a frame per input line.
 using UnityEngine;
 Time.deltaTime = 0.02f;
 Player player = null;

@@ -12,7 +12,7 @@ public class GameTests
         typeof(Program).Assembly.EntryPoint.Invoke(null, [null]);
         return output.ToString();
     }
-    static Transform Of(string tag) => GameObject.scene.Find(o => o.tag == tag).transform;
+    static Transform Of(string tag) => GameObject.FindGameObjectsWithTag(tag)[0].transform;
     [Fact]
     public void MovesAndSpinsIgnoringReturnInPlay()
     {
