@@ -16,7 +16,7 @@ public class Rotate : MonoBehaviour
         // RotateSpeed is in degrees per second; a speed of 90 at 0.02 s per frame turns 1.8
         // degrees.
         var speed = RotateSpeed * Time.deltaTime;
-        transform.RotateAround(RotateAxis, speed);
+        transform.Rotate(RotateAxis, speed);
     }
     public virtual void Main()
     {

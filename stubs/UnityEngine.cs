@@ -44,6 +44,6 @@ public class AudioSource : Component { public bool isPlaying; public void Play()
 public class Transform
 {
     public Vector3 position, eulerAngles;
-    public void RotateAround(Vector3 axis, float angle) => eulerAngles += new Vector3(axis.x * angle, axis.y * angle, axis.z * angle);
+    public void Rotate(Vector3 axis, float angle) => eulerAngles += new Vector3(axis.x * angle, axis.y * angle, axis.z * angle);
     public void LookAt(Vector3 target) => eulerAngles = new(0, float.Atan2Pi(target.x - position.x, target.z - position.z) * 180, 0);
 }
