@@ -26,12 +26,12 @@ public class Player : MonoBehaviour
             // at any frame rate; for example 5 * 0.02 s gives 0.1 units per frame at full input.
             float moveHorizontal = Input.GetAxis("Horizontal") * Time.deltaTime * speed;
             float moveVertical = Input.GetAxis("Vertical") * Time.deltaTime * speed;
-            Vector3 temp0 = new Vector3(moveHorizontal, 0, moveVertical);
-            ((CharacterController)gameObject.GetComponent(typeof(CharacterController))).Move(temp0);
+            Vector3 motion = new Vector3(moveHorizontal, 0, moveVertical);
+            ((CharacterController)gameObject.GetComponent(typeof(CharacterController))).Move(motion);
             // LookAt on its own position has no direction, so turning is skipped when there is no
             // input.
-            if (temp0 != Vector3.zero)
-                transform.LookAt(transform.position + temp0);
+            if (motion != Vector3.zero)
+                transform.LookAt(transform.position + motion);
         } else if (GameState == STATE_GAMEOVER && Input.GetKeyDown(KeyCode.Return)) Application.LoadLevel("Game");
     }
 
