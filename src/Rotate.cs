@@ -15,8 +15,7 @@ public class Rotate : MonoBehaviour
     {
         // RotateSpeed is in degrees per second; a speed of 90 at 0.02 s per frame turns 1.8
         // degrees.
-        var speed = RotateSpeed * Time.deltaTime;
-        transform.Rotate(RotateAxis, speed);
+        transform.Rotate(RotateAxis, RotateSpeed * Time.deltaTime);
     }
     public virtual void Main()
     {
